@@ -122,6 +122,7 @@ namespace UnityEngine
 			get => destroyed ? throw new MissingReferenceException(gameObject.name + " has been destroyed") : at;
 			set => at = value;
 		}
+
 		public void Translate(float x, float y, float z)
 		{
 			position += new Vector3(x, y, z);
