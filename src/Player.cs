@@ -39,8 +39,8 @@ public class Player : MonoBehaviour {
 		}
 
 		if (! gameClear) {
-			// Auto-run of 0.15 units every frame, so the pace follows frame rate.
-			transform.Translate (0.15f, 0, 0);
+			// Auto-run of speed units every frame, so the pace follows frame rate.
+			transform.Translate (speed, 0, 0);
 
 
 			// Grounded when a line from the pivot down one unit touches groundLayer.
@@ -50,7 +50,7 @@ public class Player : MonoBehaviour {
 				if (Input.GetKey (KeyCode.RightArrow) || Input.GetKey (KeyCode.JoystickButton4)) {//１
 					if (isGrounded) {
 						anim.SetTrigger ("Dash");
-						// Added on top of the auto-run, giving 0.35 units a frame while held on
+						// Added on top of the auto-run, giving speed + 0.2 units a frame while held on
 						// the ground.
 						transform.Translate (0.2f, 0, 0);//加速のニュアンスを足したかった
 					}

@@ -64,6 +64,9 @@ public class GameTests
 		Assert.InRange(body.velocity.y, 14f, 15f);
 		Frames(1, KeyCode.Escape);
 		Assert.False(Application.isPlaying);
+		Play("game_play_scene").speed = 0.3f;
+		Frames(10);
+		Assert.Equal(3f, GameObject.Find("Player").transform.position.x, 3);
 	}
 
 	[Fact]
