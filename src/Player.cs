@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 public class Player : MonoBehaviour {
 	public LayerMask groundLayer;
-	private AudioSource sound01;
-	private AudioSource sound02;
+	private AudioSource shotSound;
+	private AudioSource clearSound;
 	private Rigidbody2D rigidbody2D;
 	private Animator anim;
 	private bool isGrounded;
@@ -25,8 +25,8 @@ public class Player : MonoBehaviour {
 	void Start () {
 		// Needs two AudioSources on this object: index 0 plays on shots, index 1 on stage clear.
 		AudioSource[] aud = GetComponents<AudioSource>();
-		this.sound01 = aud[0];
-		this.sound02 = aud[1];
+		this.shotSound = aud[0];
+		this.clearSound = aud[1];
 		anim = GetComponent<Animator>();
 		rigidbody2D = GetComponent<Rigidbody2D>();
 	}
@@ -73,7 +73,7 @@ public class Player : MonoBehaviour {
 				if (bulletNumber >= 1) {
 					if (Input.GetKeyDown (KeyCode.Z) || Input.GetKeyDown (KeyCode.JoystickButton5)) {
 						bulletNumber--;
-						this.sound01.PlayOneShot (sound01.clip);
+						this.shotSound.PlayOneShot (shotSound.clip);
 						anim.SetTrigger ("Shot");
 						// The offset is in world space, 0.8 right and up; the bullet takes its own
 						// direction from the player's scale.
@@ -136,7 +136,7 @@ public class Player : MonoBehaviour {
 			clearImage.enabled = true;
 			// Stops running and all input here; the retry scripts then move to the next scene.
 			gameClear = true;
-			sound02.PlayOneShot(sound02.clip);
+			clearSound.PlayOneShot(clearSound.clip);
 		}
 	}
 }

@@ -4,7 +4,7 @@ public class StartButton : MonoBehaviour {
 	private float _Step = 0.02f;
 	private float _Step2 = 0.1f;
 	private GameObject _Start;
-	private AudioSource sound01;
+	private AudioSource startSound;
 
 	// Use this for initialization
 	void Start () {
@@ -12,7 +12,7 @@ public class StartButton : MonoBehaviour {
 		_Start = GameObject.Find ("StartButton");
 		AudioSource[] aud = GetComponents<AudioSource> ();
 		// This object needs at least one AudioSource for the start sound.
-		this.sound01 = aud [0];
+		this.startSound = aud [0];
 	}
 	
 	// Update is called once per frame
@@ -30,7 +30,7 @@ public class StartButton : MonoBehaviour {
 												
 		if (Input.GetKeyDown(KeyCode.Space) || Input.GetKeyDown(KeyCode.JoystickButton7))
 		{
-			sound01.PlayOneShot (sound01.clip);
+			startSound.PlayOneShot (startSound.clip);
 			// The two-second delay lets the start sound play before the scene loads.
 			Invoke ("Callgame_play_scene",2.0f);
 		}
