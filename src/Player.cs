@@ -47,7 +47,7 @@ public class Player : MonoBehaviour {
 			isGrounded = Physics2D.Linecast(transform.position + transform.up * 0 ,transform.position - transform.up * 1,groundLayer);
 
 			if (! gameClear) {
-				if (Input.GetKey (KeyCode.RightArrow) || Input.GetKey (KeyCode.JoystickButton4)) {//１
+				if (Input.GetKey (KeyCode.RightArrow) || Input.GetKey (KeyCode.JoystickButton4)) {
 					if (isGrounded) {
 						anim.SetTrigger ("Dash");
 						// Added on top of the auto-run, giving speed + 0.2 units a frame while held on
@@ -58,7 +58,7 @@ public class Player : MonoBehaviour {
 			}
 			//jump
 			if (! gameClear) {
-				if (Input.GetKeyDown (KeyCode.UpArrow) || Input.GetKeyDown (KeyCode.JoystickButton0)) {//２
+				if (Input.GetKeyDown (KeyCode.UpArrow) || Input.GetKeyDown (KeyCode.JoystickButton0)) {
 					// Jump force is applied only on the press frame and only when grounded.
 					if (isGrounded) {
 					
